@@ -6,6 +6,7 @@ partial class ActivationForm
 {
     private void InitializeComponent()
     {
+        components = new System.ComponentModel.Container();
         radPanel1 = new RadPanel();
         radPanel2 = new RadPanel();
         radTableLayoutPanel1 = new TableLayoutPanel();

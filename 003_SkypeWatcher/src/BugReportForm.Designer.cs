@@ -6,6 +6,7 @@ partial class BugReportForm
 {
     private void InitializeComponent()
     {
+        components = new System.ComponentModel.Container();
         radMenu1 = new RadMenu();
         radMenuItem1 = new RadMenuItem();
         radMenuItem2 = new RadMenuItem();
