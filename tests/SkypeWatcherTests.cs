@@ -75,7 +75,7 @@ public class SkypeWatcherTests : IDisposable
     }
 
     [Fact]
-    public void Activation_GuidKeyIsPostedOnceAndRefused_OtherTextPostsNothing()
+    public void Activation_GuidKeyIsPostedOnceAndRefused_OtherTextPostsNothing_PlaceholderCleared()
     {
         _status = 403;
         using (var form = Program.CreateMainForm(new string[0]))
@@ -98,6 +98,10 @@ public class SkypeWatcherTests : IDisposable
             Pump(() => Posted() > 1, 1);
             Assert.Equal(1, Posted());
             Assert.Equal("not a key", box.Text);
+
+            box.Text = "put your skype ID here";
+            Raise(box, "OnLostFocus");
+            Assert.Equal(string.Empty, box.Text);
         }
     }
 
