@@ -1,6 +1,6 @@
 // Stand-in for Telerik UI for WinForms, which no registry here serves: only the members that
-// SkypeWatcher's forms use, each control on its Windows Forms counterpart. Elements are plain
-// data; the title bar buttons left in the button row decide the form's minimise and maximise boxes.
+// SkypeWatcher's forms use, each control on its Windows Forms counterpart. Elements (title bar,
+// borders, tab strip) are plain data that nothing draws.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -47,14 +47,6 @@ namespace Telerik.WinControls.UI
     public class RadForm : Form
     {
         public readonly RadFormElement FormElement = new RadFormElement();
-
-        protected override void OnLoad(System.EventArgs e)
-        {
-            var buttons = FormElement.TitleBar.Children[2].Children[0].Children;
-            MaximizeBox = buttons.Contains(FormElement.TitleBar.MaximizeButton);
-            MinimizeBox = buttons.Contains(FormElement.TitleBar.MinimizeButton);
-            base.OnLoad(e);
-        }
     }
 
     public class RadButton : Button { }
