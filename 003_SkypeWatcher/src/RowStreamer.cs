@@ -17,12 +17,14 @@ internal sealed partial class RowStreamer
 			{
 				command.CommandText = string.Format(StringResources.to(-608706867), key);
 				command.CommandType = System.Data.CommandType.Text;
-				SQLiteDataReader reader = command.ExecuteReader();
-				while (reader.Read())
+				using (SQLiteDataReader reader = command.ExecuteReader())
 				{
-					// Each row is converted as it is read, so the caller sees identifiers while
-					// the reader is still open.
-					yield return Convert.ToInt32(reader[StringResources.to(-608706941)]);
+					while (reader.Read())
+					{
+						// Each row is converted as it is read, so the caller sees identifiers while
+						// the reader is still open.
+						yield return Convert.ToInt32(reader[StringResources.to(-608706941)]);
+					}
 				}
 			}
 		}

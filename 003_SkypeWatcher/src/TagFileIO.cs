@@ -41,12 +41,12 @@ internal static partial class TagFileIO
     {
         try
         {
-            // FileMode.Create truncates an existing file, so a failure after this can leave it
-            // empty or partial.
+            // The tag is serialized before FileMode.Create truncates an existing file; a failed
+            // write can still leave it empty or partial, and is rethrown to the caller.
+            var memory = ep(tag);
             var file = new FileStream(path, FileMode.Create);
             try
             {
-                var memory = ep(tag);
                 // GetBuffer can be longer than the data written, so Length bounds the write.
                 file.Write(memory.GetBuffer(), 0, (int) memory.Length);
                 file.Flush();
@@ -59,6 +59,7 @@ internal static partial class TagFileIO
         catch (Exception ex)
         {
             Trace.TraceInformation(ca.sn(-269301298) + ex.Source + ca.sn(-269301334) + ex.Message);
+            throw;
         }
     }
 }
