@@ -130,16 +130,13 @@ namespace Telerik.WinControls.UI
     public class RadPageView : Panel
     {
         private readonly RadPageViewStripElement _strip = new RadPageViewStripElement();
-        private RadPageViewPage _selected;
 
         public RadElement GetChildAt(int index) { return new RadElement[] { _strip }[index]; }
 
         public RadPageViewPage SelectedPage
         {
-            get { return _selected; }
             set
             {
-                _selected = value;
                 foreach (Control page in Controls)
                     page.Visible = page == value;
             }
