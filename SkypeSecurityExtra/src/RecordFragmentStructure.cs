@@ -1,4 +1,3 @@
-using SkypeSecurityExtra.Basics;
 namespace SkypeSecurityExtra
 {
   //this record stores meta-data for an incoming file, one part ("fragment") of it at a time

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
 using System.IO;
-using System.Net.Sockets;
-using SkypeSecurityExtra.Basics;
 namespace SkypeSecurityExtra.Basics{
   [Serializable]
   public struct SSS
@@ -64,11 +62,9 @@ namespace SkypeSecurityExtra.Basics{
     /// </summary>
     public byte[] p;
     void IDeserializationCallback.OnDeserialization(Object sender) {
-      BinaryFormatter binaryFormatter;
-      MemoryStream ms;
-      binaryFormatter = new BinaryFormatter();
+      BinaryFormatter binaryFormatter = new BinaryFormatter();
       binaryFormatter.Binder = new StringOnlyBinder();
-      ms = new MemoryStream(a);
+      MemoryStream ms = new MemoryStream(a);
       try {
         sss = (string)binaryFormatter.Deserialize(ms);
       } catch (Exception) { } finally {
