@@ -31,7 +31,7 @@ partial class ActivationForm
         radTableLayoutPanel2.Controls.Add(radButton1, 0, 0);
         radButton1.AutoSize = true;
         radButton1.Text = "Buy";
-        radButton1.Click += radLabel6_Click;
+        radButton1.Click += radButton1_Click;
 
         radTextBoxControl1.AutoSize = true;
         radTextBoxControl1.Dock = DockStyle.Fill;

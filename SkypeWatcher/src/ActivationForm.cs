@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Resources;
-
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
@@ -64,7 +62,7 @@ public sealed partial class ActivationForm : RadForm
             OnLogout();
     }
 
-    private void radLabel6_Click(object sender, EventArgs e)
+    private void radButton1_Click(object sender, EventArgs e)
     {
         System.Diagnostics.Process.Start(ProductLinks.GetPurchasePage());
     }

@@ -38,11 +38,11 @@ partial class BugReportForm
         radMenuItem1.Text = "Help";
         radMenuItem1.DropDownItems.AddRange(new ToolStripItem[] { radMenuItem2, radMenuItem3, radMenuItem4 });
         radMenuItem2.Text = "Documentation";
-        radMenuItem2.Click += radLabel6_Click;
+        radMenuItem2.Click += radMenuItem2_Click;
         radMenuItem3.Text = "How to report";
-        radMenuItem3.Click += radLabel9_Click;
+        radMenuItem3.Click += radMenuItem3_Click;
         radMenuItem4.Text = "Error database";
-        radMenuItem4.Click += radLabel8_Click;
+        radMenuItem4.Click += radMenuItem4_Click;
         radMenu1.Items.Add(radMenuItem1);
 
         // Page 1: the description, the email, the logs choice with the log length, and the buttons.
@@ -56,7 +56,7 @@ partial class BugReportForm
         radTextBox1.Text = @"please describe the issue";
         radTextBox1.Click += radTextBox1_Click;
         radTextBox1.MouseClick += radTextBox1_MouseClick;
-        radTextBox1.KeyUp += radTextBox1_TextChanged;
+        radTextBox1.KeyUp += radTextBox1_KeyUp;
 
         tableLayoutPanel2.AutoSize = true;
         tableLayoutPanel2.Dock = DockStyle.Fill;
@@ -76,7 +76,7 @@ partial class BugReportForm
         radButton1.Click += CheckinputsAndSend;
         radButton2.Enabled = false;
         radButton2.Text = "Cancel";
-        radButton2.Click += radButton1_Click;
+        radButton2.Click += radButton2_Click;
         radPageViewPage1.Controls.Add(tableLayoutPanel1);
 
         // Page 2: waiting for the server.

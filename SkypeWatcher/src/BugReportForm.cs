@@ -54,7 +54,7 @@ public sealed partial class BugReportForm : RadForm
         _tempColor = radTextBox1.TextBoxElement.ForeColor;
     }
 
-    private void radButton1_Click(object sender, EventArgs e)
+    private void radButton2_Click(object sender, EventArgs e)
     {
         Close();
     }
@@ -153,7 +153,7 @@ public sealed partial class BugReportForm : RadForm
         }
     }
 
-    private void radTextBox1_TextChanged(object sender, KeyEventArgs e)
+    private void radTextBox1_KeyUp(object sender, KeyEventArgs e)
     {
     }
     /// <summary>
@@ -188,17 +188,17 @@ public sealed partial class BugReportForm : RadForm
         System.Diagnostics.Process.Start("https://goo.gl/Nsktgd");
     }
 
-    private void radLabel6_Click(object sender, EventArgs e)
+    private void radMenuItem2_Click(object sender, EventArgs e)
     {
          System.Diagnostics.Process.Start(@"http://www.recorder-vendor.example/projects/tapedeck/documentation");
     }
 
-    private void radLabel9_Click(object sender, EventArgs e)
+    private void radMenuItem3_Click(object sender, EventArgs e)
     {
         System.Diagnostics.Process.Start(@"http://www.recorder-vendor.example/projects/tapedeck/documentation");
     }
 
-    private void radLabel8_Click(object sender, EventArgs e)
+    private void radMenuItem4_Click(object sender, EventArgs e)
     {
         System.Diagnostics.Process.Start(@"http://www.recorder-vendor.example/projects/tapedeck/errordatabase/");
     }
