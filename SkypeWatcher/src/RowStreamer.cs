@@ -10,7 +10,7 @@ internal sealed partial class RowStreamer
 	/// </summary>
 	public IEnumerable<int> GetIds(int key)
 	{
-		using (SQLiteConnection connection = new SQLiteConnection(ul))
+		using (SQLiteConnection connection = new SQLiteConnection(_connectionString))
 		{
 			connection.Open();
 			using (SQLiteCommand command = connection.CreateCommand())

@@ -21,7 +21,7 @@ internal static partial class TagFileIO
 
                 using (var memory = new MemoryStream(buffer))
                 {
-                    tag = ep(memory);
+                    tag = ParseTag(memory);
                 }
             }
             finally
@@ -43,7 +43,7 @@ internal static partial class TagFileIO
         {
             // The tag is serialized before FileMode.Create truncates an existing file; a failed
             // write can still leave it empty or partial, and is rethrown to the caller.
-            var memory = ep(tag);
+            var memory = SerializeTag(tag);
             var file = new FileStream(path, FileMode.Create);
             try
             {
